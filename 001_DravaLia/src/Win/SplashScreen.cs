@@ -1,0 +1,72 @@
+using System;
+using System.Windows.Forms;
+using Infragistics.Win;
+
+namespace DravaLia.Win {
+	public static class SplashScreen {
+		/// <summary>
+		/// Whether or not the splash screen has been opened.
+		/// </summary>
+		public static bool HasStarted = false;
+
+		internal static SplashScreenForm form = null;
+
+		public static void SetTopMost(bool b) {
+			if (SplashScreen.form != null) SplashScreen.form.SetAllowClose(b);
+		}
+
+		/// <summary>
+		/// displays the SplashScreen
+		/// </summary>
+		public static void Show(object f) {
+			form = new SplashScreenForm();
+
+			// If f is not an IWin32Window, the window is shown without an owner.
+			form.Show(f as IWin32Window);
+			if (f is Control) ((Control)f).Focus();
+
+			// Wait for splash screen to get started.
+			form.ClearStatus();
+			HasStarted = true;
+		}
+
+		/// <summary>
+		/// Closes the SplashScreen if it is currently displayed.
+		/// </summary>
+		public static void Close() {
+			if (form != null) {
+				// Must come before Close; otherwise FormClosing cancels the close and the window
+				// stays open.
+				form.ResetProgress();
+				form.Close();
+				form = null;
+			}
+		}
+
+		/// <summary>
+		/// Sets the status text.
+		/// 
+		/// This method is thread safe and may be called from any thread.
+		/// </summary>
+		public static void SetStatus(string Text) {
+			if (form == null) return;
+			if (form.InvokeRequired) {
+				// Invoke blocks the calling thread until the UI thread has updated the text.
+				form.Invoke(new EventHandler(delegate(Object o, EventArgs e) { form.SetStatusText(Text); }));
+			} else {
+				form.SetStatusText(Text);
+			}
+		}
+
+		public static void UdpateStatusText(string Text, TypeOfMessage tom) {
+			if (form != null) {
+				if (form.InvokeRequired) {
+					// Runs ShowMessage on the UI thread and blocks the caller until it returns.
+					form.Invoke(new EventHandler(delegate(Object o, EventArgs e) { form.ShowMessage(Text, tom); }));
+				} else {
+					form.ShowMessage(Text, tom);
+				}
+			}
+		}
+	}
+}
