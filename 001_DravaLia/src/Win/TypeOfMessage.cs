@@ -7,6 +7,8 @@ namespace DravaLia.Win
     {
         Success = 0,
         Warning = 1,
-        Error = 2
+        Error = 2,
+        Normal = 3,
+        Transaction = 4
     }
 }

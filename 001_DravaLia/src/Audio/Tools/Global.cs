@@ -50,14 +50,14 @@ namespace DravaLia.Audio.Tools
         [SpecialName]
         internal static DrumInfo GetCurrentDrumInfo()
         {
-            // Always returns null, whatever was passed to SetCurrentDrumInfo.
-            return null;
+            return currentDrumInfo;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [SpecialName]
         internal static void SetCurrentDrumInfo(DrumInfo value)
         {
+            currentDrumInfo = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -1,12 +1,9 @@
 using System.Windows.Forms;
 
 using Infragistics.Win;
-using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinStatusBar;
 
 using DravaLia.Audio.Midi;
-using DravaLia.Data;
-using DravaLia.Data.Sql;
 
 namespace DravaLia.Audio.Tools
 {

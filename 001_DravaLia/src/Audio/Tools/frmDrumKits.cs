@@ -8,7 +8,6 @@ using System.Xml.Schema;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinStatusBar;
-using Infragistics.Win.UltraWinEditors;
 using System.Runtime.CompilerServices;
 using AssemblyLoading;
 
@@ -211,6 +210,8 @@ namespace DravaLia.Audio.Tools
             dataColumn3.Caption = "Channel";
             dataColumn3.ColumnName = "Channel";
             dataColumn3.DataType = Type.GetType("System.Int32");
+            // AddRange holds the columns back until EndInit, so the table is ended before its row.
+            ((ISupportInitialize)dataTable).EndInit();
             dataRow = dataTable.NewRow();
             dataRow.ItemArray = new object[] { StringDecryptor.DecodeString(4632), StringDecryptor.DecodeString(4636), 9 };
             dataTable.Rows.Add(dataRow);
@@ -234,7 +235,6 @@ namespace DravaLia.Audio.Tools
             StartPosition = FormStartPosition.CenterParent;
             Text = StringDecryptor.DecodeString(4652);
             ((ISupportInitialize)grdDrumKits).EndInit();
-            ((ISupportInitialize)dataTable).EndInit();
             FormClosing += frmDrumKits_FormClosing;
             base.ResumeLayout(false);
         }

@@ -1,13 +1,12 @@
 namespace DravaLia.Win.ClientServices
 {
     using Infragistics.Win.UltraWinGrid;
-    using Infragistics.Win.UltraWinToolbars;
     using System;
     using System.Data;
     using System.IO;
     using System.Windows.Forms;
     using DravaLia.DrummaTicks;
-    using DravaLia.DrummaTicks.Properties;
+    using global::DrummaTicks.EzRes;
     using DravaLia.Win;
     using DravaLia.Win.ClientServices;
 

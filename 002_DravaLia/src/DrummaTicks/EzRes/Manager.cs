@@ -177,6 +177,38 @@ namespace DrummaTicks.EzRes {
                 return Manager.GetString(46);
             }
         }
+       
+      public static string OfflineUnableToReadActivationFile
+        { 
+            get
+            {
+                return Manager.GetString(48);
+            }
+        }
+       
+      public static string OfflineActivationSuccessful
+        { 
+            get
+            {
+                return Manager.GetString(49);
+            }
+        }
+       
+      public static string OfflineActivationFailure
+        { 
+            get
+            {
+                return Manager.GetString(50);
+            }
+        }
+       
+      public static string OfflineActivationFailureServerResponse
+        { 
+            get
+            {
+                return Manager.GetString(51);
+            }
+        }
 
       /// <summary>
       /// Tooltip texts; the IDs share one numbering with the menu labels above, so each ID must

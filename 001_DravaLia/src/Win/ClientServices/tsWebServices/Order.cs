@@ -301,14 +301,129 @@ namespace DravaLia.Win.ClientServices.tsWebServices {
         }
     }
     
+    /// <summary>
+    /// A licence service request and its answer: the activation it is about and its status.
+    /// </summary>
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.Runtime.Serialization.DataContractAttribute(Name="ActivationInfo", Namespace="http://schemas.datacontract.org/2004/07/DravaLia.Web.Data.Licensing")]
+    [global::System.SerializableAttribute()]
+    public class ActivationInfo : object, global::System.Runtime.Serialization.IExtensibleDataObject {
+        
+        [global::System.NonSerializedAttribute()]
+        private global::System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+        
+        [global::System.Runtime.Serialization.OptionalFieldAttribute()]
+        private ProductOrderActivation activationField;
+        
+        [global::System.Runtime.Serialization.OptionalFieldAttribute()]
+        private global::DravaLia.Common.Licensing.ProductActivationStatusEnum statusField;
+        
+        [global::System.ComponentModel.Browsable(false)]
+        public global::System.Runtime.Serialization.ExtensionDataObject ExtensionData {
+            get {
+                return this.extensionDataField;
+            }
+            set {
+                this.extensionDataField = value;
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public ProductOrderActivation Activation {
+            get {
+                return this.activationField;
+            }
+            set {
+                this.activationField = value;
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::DravaLia.Common.Licensing.ProductActivationStatusEnum Status {
+            get {
+                return this.statusField;
+            }
+            set {
+                this.statusField = value;
+            }
+        }
+    }
+    
+    /// <summary>
+    /// One bought item of an order, with the activations made of it.
+    /// </summary>
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.Runtime.Serialization.DataContractAttribute(Name="ProductOrderItem", Namespace="http://schemas.datacontract.org/2004/07/DravaLia.Web.Data.Licensing")]
+    [global::System.SerializableAttribute()]
+    public class ProductOrderItem : object, global::System.Runtime.Serialization.IExtensibleDataObject {
+        
+        [global::System.NonSerializedAttribute()]
+        private global::System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+        
+        [global::System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int orderItemIDField;
+        
+        [global::System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int productIDField;
+        
+        [global::System.Runtime.Serialization.OptionalFieldAttribute()]
+        private global::System.Collections.Generic.List<ProductOrderActivation> activationsField;
+        
+        [global::System.ComponentModel.Browsable(false)]
+        public global::System.Runtime.Serialization.ExtensionDataObject ExtensionData {
+            get {
+                return this.extensionDataField;
+            }
+            set {
+                this.extensionDataField = value;
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public int OrderItemID {
+            get {
+                return this.orderItemIDField;
+            }
+            set {
+                this.orderItemIDField = value;
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public int ProductID {
+            get {
+                return this.productIDField;
+            }
+            set {
+                this.productIDField = value;
+            }
+        }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Collections.Generic.List<ProductOrderActivation> Activations {
+            get {
+                return this.activationsField;
+            }
+            set {
+                this.activationsField = value;
+            }
+        }
+    }
+    
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public class TestCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
         
+        public TestCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
         public string Result {
             get {
-                return "";
+                base.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
             }
         }
     }
@@ -318,9 +433,87 @@ namespace DravaLia.Win.ClientServices.tsWebServices {
     public class GetOrderInfoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
         
+        public GetOrderInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
         public System.Collections.Generic.List<ProductOrderItem> Result {
             get {
-                return null;
+                base.RaiseExceptionIfNecessary();
+                return ((System.Collections.Generic.List<ProductOrderItem>)(this.results[0]));
+            }
+        }
+    }
+
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    public class GetVersionCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        
+        public GetVersionCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public string Result {
+            get {
+                base.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
+            }
+        }
+    }
+
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    public class ActivateLicenseCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        
+        public ActivateLicenseCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public ActivationInfo Result {
+            get {
+                base.RaiseExceptionIfNecessary();
+                return ((ActivationInfo)(this.results[0]));
+            }
+        }
+    }
+
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    public class CheckActiveLicenseCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        
+        public CheckActiveLicenseCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public ActivationInfo Result {
+            get {
+                base.RaiseExceptionIfNecessary();
+                return ((ActivationInfo)(this.results[0]));
+            }
+        }
+    }
+
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    public class DeactivateLicenseCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        
+        public DeactivateLicenseCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public ActivationInfo Result {
+            get {
+                base.RaiseExceptionIfNecessary();
+                return ((ActivationInfo)(this.results[0]));
             }
         }
     }

@@ -2,11 +2,10 @@ namespace DravaLia.Win.ClientServices.tsWebServices
 {
     using DravaLia.Win.ClientServices.tsWebServices;
     using Infragistics.Win.UltraWinGrid;
-    using Infragistics.Win.UltraWinToolbars;
     using System;
     using System.Windows.Forms;
     using DravaLia.DrummaTicks;
-    using DravaLia.DrummaTicks.Properties;
+    using global::DrummaTicks.EzRes;
     using DravaLia.Win;
     using DravaLia.Win.ClientServices;
     

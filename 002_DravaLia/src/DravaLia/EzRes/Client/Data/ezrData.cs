@@ -11,10 +11,9 @@ namespace DravaLia.EzRes.Client.Data {
     internal class ezrData : EzResData {
 
         /// <summary>
-        /// Location is the assembly file's own path, so this names a path below the DLL file itself
-        /// rather than beside it.
+        /// Names ResData.ezr in the folder that holds the assembly file.
         /// </summary>
-        private string DefaultFileName = String.Concat(Assembly.GetExecutingAssembly().Location, "\\ResData.ezr");
+        private string DefaultFileName = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "ResData.ezr");
         private string _FileName = string.Empty;
         
         public EzResData.SystemRow MainSystem;

@@ -1,0 +1,9 @@
+namespace DravaLia.Common.Logging
+{
+    /// <summary>
+    /// The program's log, held in Global.AppLogger.
+    /// </summary>
+    public class Logger
+    {
+    }
+}
