@@ -307,26 +307,13 @@ namespace DravaLia.Win.ClientServices.tsWebServices {
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.Runtime.Serialization.DataContractAttribute(Name="ActivationInfo", Namespace="http://schemas.datacontract.org/2004/07/DravaLia.Web.Data.Licensing")]
     [global::System.SerializableAttribute()]
-    public class ActivationInfo : object, global::System.Runtime.Serialization.IExtensibleDataObject {
-        
-        [global::System.NonSerializedAttribute()]
-        private global::System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+    public class ActivationInfo {
         
         [global::System.Runtime.Serialization.OptionalFieldAttribute()]
         private ProductOrderActivation activationField;
         
         [global::System.Runtime.Serialization.OptionalFieldAttribute()]
         private global::DravaLia.Common.Licensing.ProductActivationStatusEnum statusField;
-        
-        [global::System.ComponentModel.Browsable(false)]
-        public global::System.Runtime.Serialization.ExtensionDataObject ExtensionData {
-            get {
-                return this.extensionDataField;
-            }
-            set {
-                this.extensionDataField = value;
-            }
-        }
         
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public ProductOrderActivation Activation {
@@ -355,10 +342,7 @@ namespace DravaLia.Win.ClientServices.tsWebServices {
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     [global::System.Runtime.Serialization.DataContractAttribute(Name="ProductOrderItem", Namespace="http://schemas.datacontract.org/2004/07/DravaLia.Web.Data.Licensing")]
     [global::System.SerializableAttribute()]
-    public class ProductOrderItem : object, global::System.Runtime.Serialization.IExtensibleDataObject {
-        
-        [global::System.NonSerializedAttribute()]
-        private global::System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+    public class ProductOrderItem {
         
         [global::System.Runtime.Serialization.OptionalFieldAttribute()]
         private int orderItemIDField;
@@ -368,16 +352,6 @@ namespace DravaLia.Win.ClientServices.tsWebServices {
         
         [global::System.Runtime.Serialization.OptionalFieldAttribute()]
         private global::System.Collections.Generic.List<ProductOrderActivation> activationsField;
-        
-        [global::System.ComponentModel.Browsable(false)]
-        public global::System.Runtime.Serialization.ExtensionDataObject ExtensionData {
-            get {
-                return this.extensionDataField;
-            }
-            set {
-                this.extensionDataField = value;
-            }
-        }
         
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int OrderItemID {
