@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using DravaLia.Win;
 using Xunit;
@@ -30,6 +31,24 @@ namespace DravaLia.Tests
             SplashScreen.Close();
             Assert.Null(SplashScreen.form);
             Assert.True(form.IsDisposed);
+        }
+
+        [Fact]
+        public void StatusFromAWorkerWhileClosingDoesNotThrow()
+        {
+            SplashScreen.Show(null);
+            Exception error = null;
+            Thread worker = new Thread(() => { try { SplashScreen.SetStatus("Late"); } catch (Exception e) { error = e; } });
+            worker.Start();
+            while (worker.ThreadState != ThreadState.WaitSleepJoin) Thread.Sleep(10);
+            SplashScreen.Close();
+            for (int i = 0; i < 100 && worker.IsAlive; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            Assert.False(worker.IsAlive);
+            Assert.Null(error);
         }
 
         [Fact]

@@ -49,22 +49,25 @@ namespace DravaLia.Win {
 		/// This method is thread safe and may be called from any thread.
 		/// </summary>
 		public static void SetStatus(string Text) {
-			if (form == null) return;
-			if (form.InvokeRequired) {
+			// Read once: Close on the UI thread may null the field while this runs.
+			SplashScreenForm current = form;
+			if (current == null) return;
+			if (current.InvokeRequired) {
 				// Invoke blocks the calling thread until the UI thread has updated the text.
-				form.Invoke(new EventHandler(delegate(Object o, EventArgs e) { form.SetStatusText(Text); }));
+				current.Invoke(new EventHandler(delegate(Object o, EventArgs e) { current.SetStatusText(Text); }));
 			} else {
-				form.SetStatusText(Text);
+				current.SetStatusText(Text);
 			}
 		}
 
 		public static void UdpateStatusText(string Text, TypeOfMessage tom) {
-			if (form != null) {
-				if (form.InvokeRequired) {
+			SplashScreenForm current = form;
+			if (current != null) {
+				if (current.InvokeRequired) {
 					// Runs ShowMessage on the UI thread and blocks the caller until it returns.
-					form.Invoke(new EventHandler(delegate(Object o, EventArgs e) { form.ShowMessage(Text, tom); }));
+					current.Invoke(new EventHandler(delegate(Object o, EventArgs e) { current.ShowMessage(Text, tom); }));
 				} else {
-					form.ShowMessage(Text, tom);
+					current.ShowMessage(Text, tom);
 				}
 			}
 		}
