@@ -1,7 +1,9 @@
 using System.Data;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DravaLia.Audio.Tools;
+using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
 
@@ -29,6 +31,10 @@ namespace DravaLia.Tests
                 UltraGrid grid = Ui.Find<UltraGrid>(form).Single();
                 DataTable kits = ((DrumInfo)grid.DataSource).DataView;
                 Assert.Equal(new[] { "Kit", "DrumGroup", "Channel" }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.Name));
+                UltraGridOverride look = grid.DisplayLayout.Override;
+                Assert.Equal(DefaultableBoolean.True, look.HeaderAppearance.FontData.Bold);
+                Assert.NotEqual(DefaultableBoolean.True, look.CellAppearance.FontData.Bold);
+                Assert.Equal(Color.LightGray, look.RowAlternateAppearance.BackColor2);
 
                 Type(grid, 0, 0, "Standard");
                 Type(grid, 2, 0, "9");
