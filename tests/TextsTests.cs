@@ -1,4 +1,6 @@
+using System.IO;
 using System.Linq;
+using DravaLia.EzRes.Client.Data;
 using DrummaTicks.EzRes;
 using Xunit;
 
@@ -12,6 +14,15 @@ namespace DravaLia.Tests
             Assert.Equal("English", Manager.CurrentCulture.Name);
             Assert.Equal("Speed Trainer", Resources.SpeedTrainer);
             Assert.Equal("Tempo", Resources.ToolTips.Tempo);
+        }
+
+        [Fact]
+        public void SavedTextsGoToTheTempFolderAndReadBack()
+        {
+            ezrData data = Manager.Data;
+            data.Save();
+            Assert.Equal(Path.GetTempPath(), Path.GetDirectoryName(data.FileName) + Path.DirectorySeparatorChar);
+            Assert.Equal(data.ResourceDetail.Rows.Count, new ezrData(data.FileName).ResourceDetail.Rows.Count);
         }
 
         [Fact]

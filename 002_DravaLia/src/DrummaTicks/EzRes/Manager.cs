@@ -528,7 +528,7 @@ namespace DrummaTicks.EzRes {
                     else {
                         resDetail = Data.ResourceDetail.FindByResourceIDCultureID(resourceID, parentId);
                         //Check if the parent culture value is available.
-                        if (resDetail == null || String.IsNullOrEmpty(resDetail.TextValue)) {
+                        if (resDetail == null || resDetail.IsTextValueNull() || String.IsNullOrEmpty(resDetail.TextValue)) {
                             resDetail = Data.ResourceDetail.FindByResourceIDCultureID(resourceID, GetDefaultCultureID());
                         }
                     }

@@ -10,8 +10,9 @@ namespace DravaLia.EzRes.Client.Data {
                 // The name passed here has no namespace prefix, so the resource must be embedded
                 // under exactly this logical name. The stream is read in full on every access, and
                 // Manager.Data caches the text.
-                StreamReader sr = new StreamReader(ass.GetManifestResourceStream("ResData.ezr"));
-              return sr.ReadToEnd();
+                using (StreamReader sr = new StreamReader(ass.GetManifestResourceStream("ResData.ezr"))) {
+                    return sr.ReadToEnd();
+                }
             }
         }
         #endregion

@@ -36,7 +36,7 @@ namespace DravaLia.EzRes.Client.Data {
         public ezrData(StringReader sr) {
             // This path is only recorded for Save; the data itself comes from the reader, and
             // nothing is read from this path.
-            _FileName = @"C:\temp.xml";
+            _FileName = Path.Combine(Path.GetTempPath(), "temp.xml");
             ReadXml(sr);
             SetMainSystem();
         }
@@ -116,6 +116,7 @@ namespace DravaLia.EzRes.Client.Data {
 
             EzResData rd = new EzResData();
             rd.ReadXml(sr);
+            sr.Close();
             
             CultureInfo.Clear();
             CultureInfo.Merge(rd.CultureInfo);
@@ -147,8 +148,8 @@ namespace DravaLia.EzRes.Client.Data {
         }
 
         /// <summary>
-        /// Writes to whatever _FileName holds, which for the StringReader constructor is the fixed
-        /// path set there.
+        /// Writes to whatever _FileName holds, which for the StringReader constructor is temp.xml in
+        /// the user's temp folder.
         /// </summary>
         public void Save() {
             WriteXml(_FileName);
