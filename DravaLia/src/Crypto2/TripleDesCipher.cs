@@ -2,7 +2,6 @@ using System;
 using System.Security.Cryptography;
 using System.Text;
 using System.IO;
-using System.Runtime.CompilerServices;
 
 namespace Crypto2
 {
@@ -18,7 +17,6 @@ namespace Crypto2
         private byte[] iv;
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public TripleDesCipher(byte[] key, byte[] iv)
         {
             tripleDes = new TripleDESCryptoServiceProvider();
@@ -27,19 +25,16 @@ namespace Crypto2
             this.iv = iv;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public byte[] Encrypt(byte[] data)
         {
             return Transform(data, tripleDes.CreateEncryptor(key, iv));
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public byte[] Decrypt(byte[] data)
         {
             return Transform(data, tripleDes.CreateDecryptor(key, iv));
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public string EncryptText(string text)
         {
             // Null and empty both map to an empty string, so a round trip turns null into an empty
@@ -53,7 +48,6 @@ namespace Crypto2
             return Convert.ToBase64String(inArray);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public string DecryptText(string text)
         {
             if (string.IsNullOrEmpty(text))
@@ -67,7 +61,6 @@ namespace Crypto2
             return encoding.GetString(bytes);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private byte[] Transform(byte[] data, ICryptoTransform transform)
         {
             MemoryStream memoryStream = new MemoryStream();

@@ -46,15 +46,11 @@ namespace DravaLia.Audio.Tools
 
         public static string MidiFileFolder;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        [SpecialName]
         internal static DrumInfo GetCurrentDrumInfo()
         {
             return currentDrumInfo;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        [SpecialName]
         internal static void SetCurrentDrumInfo(DrumInfo value)
         {
             currentDrumInfo = value;

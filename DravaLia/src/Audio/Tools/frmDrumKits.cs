@@ -8,7 +8,6 @@ using System.Xml.Schema;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinStatusBar;
-using System.Runtime.CompilerServices;
 using AssemblyLoading;
 
 namespace DravaLia.Audio.Tools
@@ -23,7 +22,6 @@ namespace DravaLia.Audio.Tools
         private DrumInfo drumInfo;
         private UltraStatusBar sbStatus;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public frmDrumKits()
         {
             // Created before InitializeComponent, which sets its table name and binds it to the
@@ -32,22 +30,18 @@ namespace DravaLia.Audio.Tools
             InitializeComponent();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void frmDrumKits_FormClosing(object sender, FormClosingEventArgs e)
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void grdDrumKits_InitializeLayout(object sender, EventArgs e)
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void grdDrumKits_BeforeRowInsert(object sender, BeforeRowInsertEventArgs e)
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void grdDrumKits_AfterCellUpdate(object sender, CellEventArgs e)
         {
             // Bolds each edited cell so changed values stand out; the mark stays for the life of
@@ -55,17 +49,14 @@ namespace DravaLia.Audio.Tools
             e.Cell.Appearance.FontData.Bold = DefaultableBoolean.True;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void grdDrumKits_AfterRowUpdate(object sender, RowEventArgs e)
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void sbStatus_PanelClick(object sender, PanelEventArgs e)
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             // Only managed components are released on the disposing path; finalizer calls skip
@@ -77,7 +68,6 @@ namespace DravaLia.Audio.Tools
             base.Dispose(disposing);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             Infragistics.Win.Appearance appearance = new Infragistics.Win.Appearance();
