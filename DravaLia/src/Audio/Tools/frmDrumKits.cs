@@ -72,11 +72,11 @@ namespace DravaLia.Audio.Tools
         {
             Infragistics.Win.Appearance appearance = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance2 = new Infragistics.Win.Appearance();
-            DataTable dataTable = default(DataTable);
-            DataColumn dataColumn = default(DataColumn);
-            DataColumn dataColumn2 = default(DataColumn);
-            DataColumn dataColumn3 = default(DataColumn);
-            DataRow dataRow = default(DataRow);
+            DataTable dataTable;
+            DataColumn dataColumn;
+            DataColumn dataColumn2;
+            DataColumn dataColumn3;
+            DataRow dataRow;
             this.components = new System.ComponentModel.Container();
             grdDrumKits = new UltraGrid();
             sbStatus = new UltraStatusBar();

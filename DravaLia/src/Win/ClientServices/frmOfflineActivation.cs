@@ -43,9 +43,9 @@ namespace DravaLia.Win.ClientServices
             this.ofdSelectFile = new OpenFileDialog();
             base.SuspendLayout();
             this.OpenFileBtn.DialogResult = DialogResult.OK;
-            this.OpenFileBtn.Location = new System.Drawing.Point(143, 0x76);
+            this.OpenFileBtn.Location = new System.Drawing.Point(143, 118);
             this.OpenFileBtn.Name = "OpenFileBtn";
-            this.OpenFileBtn.Size = new System.Drawing.Size(0x7b, 0x1d);
+            this.OpenFileBtn.Size = new System.Drawing.Size(123, 29);
             this.OpenFileBtn.TabIndex = 0;
             this.OpenFileBtn.Text = "Activate";
             this.OpenFileBtn.UseVisualStyleBackColor = true;
@@ -55,7 +55,7 @@ namespace DravaLia.Win.ClientServices
             this.ofdSelectFile.Title = "Open File for Activation";
             base.AutoScaleDimensions = new System.Drawing.SizeF(8f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new System.Drawing.Size(470, 0x93);
+            base.ClientSize = new System.Drawing.Size(470, 147);
             base.Controls.Add(this.OpenFileBtn);
             base.Name = "frmOfflineActivation";
             this.Text = "Offline Activation";
