@@ -11,22 +11,22 @@ namespace DravaLia.Win {
 
 		internal static SplashScreenForm form = null;
 
-		public static void SetTopMost(bool b) {
-			if (SplashScreen.form != null) SplashScreen.form.SetAllowClose(b);
+		public static void SetTopMost(bool topMost) {
+			if (SplashScreen.form != null) SplashScreen.form.SetTopMost(topMost);
 		}
 
 		/// <summary>
 		/// displays the SplashScreen
 		/// </summary>
-		public static void Show(object f) {
+		public static void Show(object owner) {
 			form = new SplashScreenForm();
 
-			// If f is not an IWin32Window, the window is shown without an owner.
-			form.Show(f as IWin32Window);
-			if (f is Control) ((Control)f).Focus();
+			// If owner is not an IWin32Window, the window is shown without an owner.
+			form.Show(owner as IWin32Window);
+			if (owner is Control) ((Control)owner).Focus();
 
 			// Wait for splash screen to get started.
-			form.ClearStatus();
+			form.WaitUntilStarted();
 			HasStarted = true;
 		}
 
@@ -37,7 +37,7 @@ namespace DravaLia.Win {
 			if (form != null) {
 				// Must come before Close; otherwise FormClosing cancels the close and the window
 				// stays open.
-				form.ResetProgress();
+				form.AllowClose();
 				form.Close();
 				form = null;
 			}

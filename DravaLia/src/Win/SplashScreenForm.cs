@@ -7,7 +7,7 @@ using Infragistics.Win;
 
 namespace DravaLia.Win {
 	/// <summary>
-	/// Window closes only after ResetProgress has set closing; every other close attempt is
+	/// Window closes only after AllowClose has set closing; every other close attempt is
 	/// cancelled in FormClosing.
 	/// </summary>
 	public class SplashScreenForm : Form {
@@ -136,7 +136,7 @@ namespace DravaLia.Win {
 		/// Pumps messages until the Load handler has cleared isBusy, so callers can wait for the
 		/// window to finish starting.
 		/// </summary>
-		internal void ClearStatus() {
+		internal void WaitUntilStarted() {
 			while (this.isBusy) Application.DoEvents();
 		}
 		internal void SetStatusText(string text) {
@@ -159,25 +159,21 @@ namespace DravaLia.Win {
 
 			this.SetStatusText(text);
 		}
-		/// <summary>
-		/// Only changes TopMost; it has no effect on whether the window may close.
-		/// </summary>
-		internal void SetAllowClose(bool topMost) {
+		internal void SetTopMost(bool topMost) {
 			this.TopMost = topMost;
 		}
-		internal void ResetProgress() {
+		internal void AllowClose() {
 			// Must run before Close, or FormClosing cancels the close.
 			this.closing = true;
 		}
 		#endregion
 
 		#region Private Methods
-		private void SplashScreenForm_FormClosing(object f, FormClosingEventArgs e) {
-			// Cancels every close, including one from the user, until ResetProgress has been
-			// called.
+		private void SplashScreenForm_FormClosing(object sender, FormClosingEventArgs e) {
+			// Cancels every close, including one from the user, until AllowClose has been called.
 			e.Cancel = !this.closing;
 		}
-		private void SplashScreenForm_Load(object f, EventArgs eventArgs) {
+		private void SplashScreenForm_Load(object sender, EventArgs e) {
 			if (!this.DesignMode) {
 				this.isBusy = true;
 				this.SetStatusText(Environment.MachineName);
