@@ -561,7 +561,7 @@ namespace DrummaTicks.EzRes {
 
         #endregion 
 
-        #region ReSourcE Value Retrive Methods
+        #region Resource Value Retrieve Methods
         /// <summary>
         /// Gets a String Value from the requested ResourceID
         /// </summary>
@@ -582,8 +582,7 @@ namespace DrummaTicks.EzRes {
         /// <returns></returns>
         private static byte[] GetBytes(int resourceID) {
             EzResData.ResourceDetailRow resDetail = GetResourceRow(resourceID, false);
-            object obj = resDetail.BinaryValue;
-            return (byte[]) obj;            
+            return resDetail.BinaryValue;
         }
 
         /// <summary>
