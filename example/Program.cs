@@ -1,5 +1,5 @@
 // Example program: does the host program's part and no more. It creates the library's classes
-// and starts one job for each verb on its command line.
+// and starts the part that the verb on its command line names.
 using System;
 using System.Reflection;
 using System.ServiceModel;
